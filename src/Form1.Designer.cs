@@ -1023,31 +1023,31 @@ namespace Controle_de_estoque
         public object obter()
         {
             // ler itens do file e coloca ele no combobox
-            FilComboFromFile("data\\produtos.txt");
+            FilComboFromFile("data/produtos.txt");
             object result = default;
 
             // Lendo linha por linha e selecionando o primeiro
-            var lines = File.ReadAllLines("data\\produtos.txt");
+            var lines = File.ReadAllLines("data/produtos.txt");
             var item = lines.ElementAt(0).ToString();
             ComboBox1.Text = item;
             ToolStripStatusLabel1.Text = $"Existe {Conversions.ToString(lines.Count())} produtos cadastrados";
 
             // quantidade
-            TextBox1.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "quantidade");
+            TextBox1.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "quantidade");
             // valor produto
-            TextBox3.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
+            TextBox3.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
             // valor total do produto
             TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversion.Int(TextBox1.Text), Conversion.Int(TextBox3.Text)));
             // codigo de prateleira do produto
-            TextBox2.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
+            TextBox2.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
             // ler o preço atacadista
-            TextBox5.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
+            TextBox5.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
 
             var somado = 0;
             var valor = 0;
             var preco = 0;
-            var diario = INI.lerINI("data\\config.ini", "lucro", "diario");
-            var total = INI.lerINI("data\\config.ini", "lucro", "mensal");
+            var diario = INI.lerINI("data/config.ini", "lucro", "diario");
+            var total = INI.lerINI("data/config.ini", "lucro", "mensal");
             var soma = "";
             if (Operators.CompareString(diario, "", false) == 0)
                 soma = Conversions.ToString(Conversion.Int(total));
@@ -1115,14 +1115,15 @@ namespace Controle_de_estoque
             var num = "0.7";
             {
                 var wc = new WebClient();
-                var sURL = "https://updates.example/programa/master/versao.txt";
+                var servidor = Environment.GetEnvironmentVariable("ATUALIZACAO_URL") ?? "https://updates.example/";
+                var sURL = servidor + "programa/master/versao.txt";
                 var webpage = wc.DownloadString(sURL);
                 var s1 = "0.7";
                 if (Operators.CompareString(s1, webpage, false) < 0)
                 {
                     if (MessageBox.Show("Um novo update está disponivel!\r\nVocê quer atualizar?", "Atualizador", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        My.MyProject.Computer.Network.DownloadFile("https://updates.example/SeuArquivo.exe", Application.StartupPath + "\\Atualizado\\Programa Atualizado");
+                        My.MyProject.Computer.Network.DownloadFile(servidor + "SeuArquivo.exe", Application.StartupPath + "/Atualizado/Programa Atualizado");
                         Interaction.MsgBox("The update has been downloaded!\r\nO aplicativo será fechado.", MsgBoxStyle.OkOnly);
                         ProjectData.EndApp();
                     }
@@ -1165,15 +1166,15 @@ namespace Controle_de_estoque
             try
             {
                 // quantidade
-                TextBox1.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "quantidade");
+                TextBox1.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "quantidade");
                 // valor produto
-                TextBox3.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
+                TextBox3.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
                 // valor total do produto
                 TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversion.Int(TextBox3.Text), Conversion.Int(TextBox1.Text)));
                 // codigo de prateleira do produto
-                TextBox2.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
+                TextBox2.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
                 // Preço do produto de atacado
-                TextBox5.Text = INI.lerINI("data\\config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
+                TextBox5.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
                 var lucro = Conversions.ToDouble(TextBox1.Text) * Conversions.ToDouble(TextBox5.Text) - Conversions.ToDouble(TextBox4.Text);
                 Label7.Text = "Lucro por produto: " + Conversions.ToString(lucro - lucro * 2) + " R$";
             }
@@ -1205,7 +1206,7 @@ namespace Controle_de_estoque
         // botão que abre o arquivo de relatorios
         private void Button6_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("data\\Relatorios.txt");
+            System.Diagnostics.Process.Start("data/Relatorios.txt");
         }
 
         // ao fechar o forms1 o programa é encerrado
@@ -1221,8 +1222,8 @@ namespace Controle_de_estoque
             if (dialogResult == DialogResult.Yes)
             {
                 // ler os campos de insert diario e mensal
-                var diario = INI.lerINI("data\\config.ini", "lucro", "diario");
-                var mensal = INI.lerINI("data\\config.ini", "lucro", "mensal");
+                var diario = INI.lerINI("data/config.ini", "lucro", "diario");
+                var mensal = INI.lerINI("data/config.ini", "lucro", "mensal");
                 var datamon = DateAndTime.MonthName((int)DateTime.Now.Month, Abbreviate: true);
                 var dataano = DateTime.Now.Year;
                 var diamy = DateTime.Now.Day;
@@ -1230,16 +1231,16 @@ namespace Controle_de_estoque
                 // converter diario + mensal
                 var soma = Operators.AddObject(Conversion.Int(diario), Conversion.Int(mensal));
                 // apagar informação para o dia de amanhã
-                INI.escreveINI("data\\config.ini", "lucro", "mensal", Conversions.ToString(soma));
-                INI.escreveINI("data\\config.ini", "lucro", "diario", "");
-                INI.escreveINI("data\\relatorio de lucros.ini", attdata, "total", Conversions.ToString(soma));
-                INI.escreveINI("data\\relatorio de lucros.ini", attdata, Conversions.ToString(diamy), diario);
+                INI.escreveINI("data/config.ini", "lucro", "mensal", Conversions.ToString(soma));
+                INI.escreveINI("data/config.ini", "lucro", "diario", "");
+                INI.escreveINI("data/relatorio de lucros.ini", attdata, "total", Conversions.ToString(soma));
+                INI.escreveINI("data/relatorio de lucros.ini", attdata, Conversions.ToString(diamy), diario);
                 Button2.PerformClick();
 
                 // gera um relatorio diario
-                if (File.Exists("data\\Relatorios.txt"))
+                if (File.Exists("data/Relatorios.txt"))
                 {
-                    StreamWriter sw = My.MyProject.Computer.FileSystem.OpenTextFileWriter("data\\Relatorios.txt", true);
+                    StreamWriter sw = My.MyProject.Computer.FileSystem.OpenTextFileWriter("data/Relatorios.txt", true);
                     sw.WriteLine("Dia encerrado com " + diario + " de lucro " + Conversions.ToString(DateTime.Now));
                     sw.Close();
                 }
