@@ -56,6 +56,7 @@ namespace Controle_de_estoque.Tests
             INI.escreveINI("data/config.ini", "lucro", "diario", "15");
             Responder(Clicar("OK"), Clicar("Yes"));
             var dashboard = Abrir();
+            var fusoDaMaquina = Environment.GetEnvironmentVariable("TZ");
             try
             {
                 MudarHora(9);
@@ -65,7 +66,7 @@ namespace Controle_de_estoque.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("TZ", null);
+                Environment.SetEnvironmentVariable("TZ", fusoDaMaquina);
                 TimeZoneInfo.ClearCachedData();
             }
             dashboard.Button7.PerformClick();
