@@ -1028,32 +1028,35 @@ namespace Controle_de_estoque
 
             // Lendo linha por linha e selecionando o primeiro
             var lines = File.ReadAllLines("data/produtos.txt");
-            var item = lines.ElementAt(0).ToString();
+            var item = lines.ElementAtOrDefault(0);
             ComboBox1.Text = item;
             ToolStripStatusLabel1.Text = $"Existe {Conversions.ToString(lines.Count())} produtos cadastrados";
+            // sem produtos não há valores a mostrar
+            if (lines.Length == 0)
+                return result;
 
             // quantidade
             TextBox1.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "quantidade");
             // valor produto
             TextBox3.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
             // valor total do produto
-            TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversion.Int(TextBox1.Text), Conversion.Int(TextBox3.Text)));
+            TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversion.Int(TextBox1.Text), Conversions.ToDouble(TextBox3.Text)));
             // codigo de prateleira do produto
             TextBox2.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
             // ler o preço atacadista
             TextBox5.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
 
             var somado = 0;
-            var valor = 0;
-            var preco = 0;
+            double valor = 0;
+            double preco = 0;
             var diario = INI.lerINI("data/config.ini", "lucro", "diario");
             var total = INI.lerINI("data/config.ini", "lucro", "mensal");
             var soma = "";
             if (Operators.CompareString(diario, "", false) == 0)
-                soma = Conversions.ToString(Conversion.Int(total));
+                soma = Conversions.ToString(Conversions.ToDouble(total));
             else
             {
-                soma = Conversions.ToString(Operators.AddObject(Conversion.Int(diario), Conversion.Int(total)));
+                soma = Conversions.ToString(Conversions.ToDouble(diario) + Conversions.ToDouble(total));
             }
 
             // permite a alteração do index do combobox e faz um calculo de preço
@@ -1061,8 +1064,8 @@ namespace Controle_de_estoque
             for (int i = 0; i <= loopTo; i++)
             {
                 ComboBox1.SelectedIndex = i;
-                preco = (int)Math.Round(preco + Conversions.ToDouble(TextBox4.Text));
-                valor = (int)Math.Round(valor + (Conversions.ToDouble(TextBox1.Text) * Conversions.ToDouble(TextBox5.Text) - Conversions.ToDouble(TextBox4.Text)));
+                preco = preco + Conversions.ToDouble(TextBox4.Text);
+                valor = valor + (Conversions.ToDouble(TextBox1.Text) * Conversions.ToDouble(TextBox5.Text) - Conversions.ToDouble(TextBox4.Text));
             }
 
             ComboBox1.SelectedIndex = 0;
@@ -1113,13 +1116,15 @@ namespace Controle_de_estoque
         {
             object result = default;
             var num = "0.7";
+            try
             {
                 var wc = new WebClient();
                 var servidor = Environment.GetEnvironmentVariable("ATUALIZACAO_URL") ?? "https://updates.example/";
                 var sURL = servidor + "programa/master/versao.txt";
                 var webpage = wc.DownloadString(sURL);
+                wc.Dispose();
                 var s1 = "0.7";
-                if (Operators.CompareString(s1, webpage, false) < 0)
+                if (new Version(s1) < new Version(webpage.Trim()))
                 {
                     if (MessageBox.Show("Um novo update está disponivel!\r\nVocê quer atualizar?", "Atualizador", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -1135,6 +1140,11 @@ namespace Controle_de_estoque
                 {
                     Interaction.MsgBox("O programa ja está atualizado", MsgBoxStyle.OkOnly);
                 }
+            }
+            catch (Exception ex)
+            {
+                // sem conexão com o servidor de atualização o programa segue
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
             }
 
             return result;
@@ -1170,7 +1180,7 @@ namespace Controle_de_estoque
                 // valor produto
                 TextBox3.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "valor");
                 // valor total do produto
-                TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversion.Int(TextBox3.Text), Conversion.Int(TextBox1.Text)));
+                TextBox4.Text = Conversions.ToString(Operators.MultiplyObject(Conversions.ToDouble(TextBox3.Text), Conversion.Int(TextBox1.Text)));
                 // codigo de prateleira do produto
                 TextBox2.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "codigo_prateleira");
                 // Preço do produto de atacado
@@ -1224,12 +1234,14 @@ namespace Controle_de_estoque
                 // ler os campos de insert diario e mensal
                 var diario = INI.lerINI("data/config.ini", "lucro", "diario");
                 var mensal = INI.lerINI("data/config.ini", "lucro", "mensal");
+                if (Operators.CompareString(diario, "", false) == 0)
+                    diario = Conversions.ToString(0);
                 var datamon = DateAndTime.MonthName((int)DateTime.Now.Month, Abbreviate: true);
                 var dataano = DateTime.Now.Year;
                 var diamy = DateTime.Now.Day;
                 var attdata = Conversions.ToString(dataano) + " " + datamon + "";
                 // converter diario + mensal
-                var soma = Operators.AddObject(Conversion.Int(diario), Conversion.Int(mensal));
+                var soma = Conversions.ToDouble(diario) + Conversions.ToDouble(mensal);
                 // apagar informação para o dia de amanhã
                 INI.escreveINI("data/config.ini", "lucro", "mensal", Conversions.ToString(soma));
                 INI.escreveINI("data/config.ini", "lucro", "diario", "");

@@ -82,7 +82,8 @@ namespace Controle_de_estoque
             {
                 ComboBox1.Items.Clear();
                 ComboBox1.Items.AddRange(File.ReadAllLines("data/produtos.txt"));
-                ComboBox1.SelectedIndex = 0;
+                if (ComboBox1.Items.Count > 0)
+                    ComboBox1.SelectedIndex = 0;
                 TextBox1.Text = "";
             }
         }
@@ -91,6 +92,8 @@ namespace Controle_de_estoque
         private void Button1_Click(object sender, EventArgs e)
         {
             var produto = Conversions.ToString(ComboBox1.SelectedItem);
+            if (ComboBox1.SelectedItem == null)
+                return;
             if (!Information.IsNumeric(TextBox1.Text))
             {
                 Interaction.MsgBox("Digite a quantidade a adicionar", MsgBoxStyle.OkOnly);

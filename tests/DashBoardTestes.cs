@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
 using Xunit;
 
 namespace Controle_de_estoque.Tests
@@ -27,10 +28,36 @@ namespace Controle_de_estoque.Tests
         });
 
         [Fact]
-        public void Escolher_um_produto_mostra_seus_valores() => Rodar(() =>
+        public void Inicio_sem_produtos_abre_o_DashBoard_e_o_Vender_vazios() => Rodar(() =>
         {
+            File.WriteAllText("data/produtos.txt", "");
+            Responder(Clicar("OK"), janela => { Clicar("Vender")(janela); janela.Close(); });
+            var dashboard = Abrir();
+            dashboard.Button3.PerformClick();
+
+            Assert.Equal("Existe 0 produtos cadastrados", dashboard.ToolStripStatusLabel1.Text);
+            Assert.Equal(new[] { "O programa ja está atualizado", "Vender" }, Mensagens);
+        });
+
+        [Fact]
+        public void Sem_servidor_de_atualizacao_avisa_e_abre_o_DashBoard() => Rodar(() =>
+        {
+            Environment.SetEnvironmentVariable("ATUALIZACAO_URL", "http://127.0.0.1:1/");
             Responder(Clicar("OK"));
             var dashboard = Abrir();
+
+            Assert.DoesNotContain("O programa ja está atualizado", Mensagens.Single());
+            Assert.Equal("Existe 290 R$ em produtos", dashboard.Label6.Text);
+        });
+
+        [Fact]
+        public void Escolher_um_produto_mostra_seus_valores() => Rodar(() =>
+        {
+            INI.escreveINI("data/config.ini", "Arroz", "valor", Conversions.ToString(25.5));
+            Responder(Clicar("OK"));
+            var dashboard = Abrir();
+            Assert.Equal(new[] { "255", "Lucro por produto: 55 R$", "Existe 295 R$ em produtos", "Lucro total: 65 R$" },
+                new[] { dashboard.TextBox4.Text, dashboard.Label7.Text, dashboard.Label6.Text, dashboard.Label9.Text });
             dashboard.ComboBox1.SelectedIndex = 1;
 
             Assert.Equal(new[] { "5", "8", "6", "40", "B2" },
@@ -53,8 +80,9 @@ namespace Controle_de_estoque.Tests
         [Fact]
         public void Finalizar_dia_so_depois_das_13h_soma_o_diario_no_mensal_e_grava_os_relatorios() => Rodar(() =>
         {
-            INI.escreveINI("data/config.ini", "lucro", "diario", "15");
-            Responder(Clicar("OK"), Clicar("Yes"));
+            var lucro = Conversions.ToString(15.5);
+            INI.escreveINI("data/config.ini", "lucro", "diario", lucro);
+            Responder(Clicar("OK"), Clicar("Yes"), Clicar("Yes"));
             var dashboard = Abrir();
             var fusoDaMaquina = Environment.GetEnvironmentVariable("TZ");
             try
@@ -71,13 +99,18 @@ namespace Controle_de_estoque.Tests
             }
             dashboard.Button7.PerformClick();
 
-            Assert.Equal("15", INI.lerINI("data/config.ini", "lucro", "mensal"));
+            Assert.Equal(lucro, INI.lerINI("data/config.ini", "lucro", "mensal"));
             Assert.Equal("", INI.lerINI("data/config.ini", "lucro", "diario"));
             var relatorio = File.ReadAllLines("data/relatorio de lucros.ini");
-            Assert.Contains("total=15", relatorio);
-            Assert.Contains(DateTime.Now.Day + "=15", relatorio);
-            Assert.StartsWith("Dia encerrado com 15 de lucro ", File.ReadAllLines("data/Relatorios.txt").Single());
+            Assert.Contains("total=" + lucro, relatorio);
+            Assert.Contains(DateTime.Now.Day + "=" + lucro, relatorio);
+            Assert.StartsWith("Dia encerrado com " + lucro + " de lucro ", File.ReadAllLines("data/Relatorios.txt").Single());
             Assert.Equal("lucro Diario : 0R$", dashboard.Label11.Text);
+
+            // de novo, sem vendas desde então: o diario vazio conta como 0
+            dashboard.Button7.PerformClick();
+            Assert.Equal(lucro, INI.lerINI("data/config.ini", "lucro", "mensal"));
+            Assert.Equal("Lucro Mensal : " + lucro + "R$", dashboard.Label10.Text);
         });
 
         // põe o relógio local na hora dada (pelo fuso) e deixa o Timer1 bater
