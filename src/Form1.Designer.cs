@@ -1015,8 +1015,7 @@ namespace Controle_de_estoque
             }
             catch (Exception ex)
             {
-                var ex1 = ex;
-                Interaction.MsgBox(ex1.Message, MsgBoxStyle.OkOnly);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
             }
         }
 
@@ -1046,7 +1045,6 @@ namespace Controle_de_estoque
             // ler o preço atacadista
             TextBox5.Text = INI.lerINI("data/config.ini", Conversions.ToString(ComboBox1.SelectedItem), "Preço_atacado");
 
-            var somado = 0;
             double valor = 0;
             double preco = 0;
             var diario = INI.lerINI("data/config.ini", "lucro", "diario");
@@ -1060,8 +1058,7 @@ namespace Controle_de_estoque
             }
 
             // permite a alteração do index do combobox e faz um calculo de preço
-            var loopTo = (int)Math.Round(ComboBox1.Items.Count - (double)1);
-            for (int i = 0; i <= loopTo; i++)
+            for (int i = 0; i < ComboBox1.Items.Count; i++)
             {
                 ComboBox1.SelectedIndex = i;
                 preco = preco + Conversions.ToDouble(TextBox4.Text);
@@ -1093,12 +1090,9 @@ namespace Controle_de_estoque
                     StreamReader streamReader = new StreamReader(response.GetResponseStream(), Encoding.Default);
                     result = streamReader.ReadToEnd();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
-                    var ex1 = ex;
                     Interaction.MsgBox("111", MsgBoxStyle.OkOnly);
-                    ProjectData.ClearProjectError();
                 }
             }
 
@@ -1111,11 +1105,9 @@ namespace Controle_de_estoque
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public object versao()
         {
             object result = default;
-            var num = "0.7";
             try
             {
                 var wc = new WebClient();
@@ -1188,11 +1180,8 @@ namespace Controle_de_estoque
                 var lucro = Conversions.ToDouble(TextBox1.Text) * Conversions.ToDouble(TextBox5.Text) - Conversions.ToDouble(TextBox4.Text);
                 Label7.Text = "Lucro por produto: " + Conversions.ToString(lucro - lucro * 2) + " R$";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ProjectData.SetProjectError(ex);
-                var ex1 = ex;
-                ProjectData.ClearProjectError();
             }
         }
 
@@ -1236,10 +1225,10 @@ namespace Controle_de_estoque
                 var mensal = INI.lerINI("data/config.ini", "lucro", "mensal");
                 if (Operators.CompareString(diario, "", false) == 0)
                     diario = Conversions.ToString(0);
-                var datamon = DateAndTime.MonthName((int)DateTime.Now.Month, Abbreviate: true);
+                var datamon = DateAndTime.MonthName(DateTime.Now.Month, Abbreviate: true);
                 var dataano = DateTime.Now.Year;
                 var diamy = DateTime.Now.Day;
-                var attdata = Conversions.ToString(dataano) + " " + datamon + "";
+                var attdata = Conversions.ToString(dataano) + " " + datamon;
                 // converter diario + mensal
                 var soma = Conversions.ToDouble(diario) + Conversions.ToDouble(mensal);
                 // apagar informação para o dia de amanhã
