@@ -1048,13 +1048,13 @@ namespace Controle_de_estoque
             double valor = 0;
             double preco = 0;
             var diario = INI.lerINI("data/config.ini", "lucro", "diario");
-            var total = INI.lerINI("data/config.ini", "lucro", "mensal");
+            var mensal = INI.lerINI("data/config.ini", "lucro", "mensal");
             var soma = "";
             if (Operators.CompareString(diario, "", false) == 0)
-                soma = Conversions.ToString(Conversions.ToDouble(total));
+                soma = Conversions.ToString(Conversions.ToDouble(mensal));
             else
             {
-                soma = Conversions.ToString(Conversions.ToDouble(diario) + Conversions.ToDouble(total));
+                soma = Conversions.ToString(Conversions.ToDouble(diario) + Conversions.ToDouble(mensal));
             }
 
             // permite a alteração do index do combobox e faz um calculo de preço
@@ -1113,10 +1113,10 @@ namespace Controle_de_estoque
                 var wc = new WebClient();
                 var servidor = Environment.GetEnvironmentVariable("ATUALIZACAO_URL") ?? "https://updates.example/";
                 var sURL = servidor + "programa/master/versao.txt";
-                var webpage = wc.DownloadString(sURL);
+                var versaoServidor = wc.DownloadString(sURL);
                 wc.Dispose();
-                var s1 = "0.7";
-                if (new Version(s1) < new Version(webpage.Trim()))
+                var versaoAtual = "0.7";
+                if (new Version(versaoAtual) < new Version(versaoServidor.Trim()))
                 {
                     if (MessageBox.Show("Um novo update está disponivel!\r\nVocê quer atualizar?", "Atualizador", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -1225,17 +1225,17 @@ namespace Controle_de_estoque
                 var mensal = INI.lerINI("data/config.ini", "lucro", "mensal");
                 if (Operators.CompareString(diario, "", false) == 0)
                     diario = Conversions.ToString(0);
-                var datamon = DateAndTime.MonthName(DateTime.Now.Month, Abbreviate: true);
-                var dataano = DateTime.Now.Year;
-                var diamy = DateTime.Now.Day;
-                var attdata = Conversions.ToString(dataano) + " " + datamon;
+                var mes = DateAndTime.MonthName(DateTime.Now.Month, Abbreviate: true);
+                var ano = DateTime.Now.Year;
+                var dia = DateTime.Now.Day;
+                var secaoDoMes = Conversions.ToString(ano) + " " + mes;
                 // converter diario + mensal
                 var soma = Conversions.ToDouble(diario) + Conversions.ToDouble(mensal);
                 // apagar informação para o dia de amanhã
                 INI.escreveINI("data/config.ini", "lucro", "mensal", Conversions.ToString(soma));
                 INI.escreveINI("data/config.ini", "lucro", "diario", "");
-                INI.escreveINI("data/relatorio de lucros.ini", attdata, "total", Conversions.ToString(soma));
-                INI.escreveINI("data/relatorio de lucros.ini", attdata, Conversions.ToString(diamy), diario);
+                INI.escreveINI("data/relatorio de lucros.ini", secaoDoMes, "total", Conversions.ToString(soma));
+                INI.escreveINI("data/relatorio de lucros.ini", secaoDoMes, Conversions.ToString(dia), diario);
                 Button2.PerformClick();
 
                 // gera um relatorio diario
